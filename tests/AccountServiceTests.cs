@@ -1,5 +1,6 @@
 using System;
 using System.ServiceModel;
+using System.Threading.Tasks;
 using Dordaria.WCFService.Contract;
 using Dordaria.WCFService.Service;
 using Xunit;
@@ -39,6 +40,8 @@ namespace Dordaria.WCFService.Tests
             decimal before = Balance();
             Assert.True(account.DepositByAccountNo("7", 100M));
             Assert.Equal(before + 100M, Balance());
+            Parallel.For(0, 4, t => { for (int i = 0; i < 250000; i++) new AccountService().DepositByAccountNo("7", 1M); });
+            Assert.Equal(before + 1000100M, Balance());
         }
 
         [Fact]
@@ -48,6 +51,9 @@ namespace Dordaria.WCFService.Tests
             Assert.True(account.WithdrawByAccountNo("7", 100M));
             Assert.Equal(before - 100M, Balance());
             Assert.True(account.WithdrawByAccountNo("7", before - 100M));
+            Assert.Equal(0M, Balance());
+            account.DepositByAccountNo("7", 1000000M);
+            Parallel.For(0, 4, t => { for (int i = 0; i < 250000; i++) new AccountService().WithdrawByAccountNo("7", 1M); });
             Assert.Equal(0M, Balance());
             account.DepositByAccountNo("7", before);
         }

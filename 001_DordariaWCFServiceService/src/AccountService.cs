@@ -9,6 +9,11 @@ namespace Dordaria.WCFService.Service
         /// </summary>
         private static decimal balance = 5000M;
 
+        /// <summary>
+        /// Guards balance, as concurrent calls each get their own instance.
+        /// </summary>
+        private static readonly object balanceLock = new object();
+
         public bool DepositByAccountNo(string AccountNo, decimal ammount)
         {
             // Zero deposits pass and return true.
@@ -17,7 +22,10 @@ namespace Dordaria.WCFService.Service
                 return false;
             }
 
-            balance += ammount;
+            lock (balanceLock)
+            {
+                balance += ammount;
+            }
 
             return true;
 
@@ -27,12 +35,15 @@ namespace Dordaria.WCFService.Service
         {
             // Rejects negatives and overdrafts; withdrawing exactly the balance is allowed and
             // leaves zero.
-            if (ammount < 0 || ammount > balance)
+            lock (balanceLock)
             {
-                return false;
-            }
+                if (ammount < 0 || ammount > balance)
+                {
+                    return false;
+                }
 
-            balance -= ammount;
+                balance -= ammount;
+            }
 
             return true;
         }
@@ -42,7 +53,10 @@ namespace Dordaria.WCFService.Service
             string AccountNo = dataContractValue.AccountNo;
 
            
-            return balance;
+            lock (balanceLock)
+            {
+                return balance;
+            }
         }
 
 
