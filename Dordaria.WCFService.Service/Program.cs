@@ -5,7 +5,7 @@ using Dordaria.WCFService.Contract;
 namespace Dordaria.WCFService.Service
 {
     /// <summary>
-    /// the start: hosts AccountService over SOAP until Enter is pressed
+    /// hosts AccountService over SOAP until Enter is pressed
     /// </summary>
     public static class Program
     {
